@@ -26,7 +26,6 @@ namespace selledex.GlueEfficiency
 
             var num = UnityEngine.Mathf.Max(UnityEngine.Mathf.RoundToInt(Shots_Consumed / Multiplier),1 );
             var num2 = (float)Shots_Consumed / Multiplier;
-            var num4 = UnityEngine.Mathf.FloorToInt(num2);
             float num3 = 0;
             // Example: 3 shots at multiplier 2 gives num2 1.5 and num 2, so num3 is 0.5 and half a
             // bullet's cost is added to the pack.
