@@ -25,16 +25,15 @@ namespace selledex.GlueEfficiency
             Multiplier = UnityEngine.Mathf.Max(Multiplier, 0.00001f);
 
             var num = UnityEngine.Mathf.Max(UnityEngine.Mathf.RoundToInt(Shots_Consumed / Multiplier),1 );
-            var num2 = (float)Shots_Consumed / Multiplier;
-            float num3 = 0;
+            var num2 = Shots_Consumed / Multiplier;
             // Example: 3 shots at multiplier 2 gives num2 1.5 and num 2, so num3 is 0.5 and half a
             // bullet's cost is added to the pack.
-            num3 = num - num2;
+            float num3 = num - num2;
                 if (num3 != 0f)
                 {
                     var ammo = PlayerBackpackManager.GetBackpack(__instance.Owner.Owner).AmmoStorage;
                     var slotAmmo = ammo.m_ammoStorage[2];
-                    var delta = (float)num3 * slotAmmo.CostOfBullet;
+                    var delta = num3 * slotAmmo.CostOfBullet;
 
                     // The clamp keeps the corrected pack between empty and its cap.
                     var newAmmo = UnityEngine.Mathf.Clamp(slotAmmo.AmmoInPack + delta, 0f, slotAmmo.AmmoMaxCap);
