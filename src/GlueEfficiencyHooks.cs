@@ -24,20 +24,20 @@ namespace selledex.GlueEfficiency
             // sign.
             Multiplier = UnityEngine.Mathf.Max(Multiplier, 0.00001f);
 
-            var num = UnityEngine.Mathf.Max(UnityEngine.Mathf.RoundToInt(Shots_Consumed / Multiplier),1 );
-            var num2 = Shots_Consumed / Multiplier;
-            // Example: 3 shots at multiplier 2 gives num2 1.5 and num 2, so num3 is 0.5 and half a
+            var roundedBullets = UnityEngine.Mathf.Max(UnityEngine.Mathf.RoundToInt(Shots_Consumed / Multiplier),1 );
+            var exactBullets = Shots_Consumed / Multiplier;
+            // Example: 3 shots at multiplier 2 gives exactBullets 1.5 and roundedBullets 2, so bulletGap is 0.5 and half a
             // bullet's cost is added to the pack.
-            float num3 = num - num2;
-                if (num3 != 0f)
+            float bulletGap = roundedBullets - exactBullets;
+                if (bulletGap != 0f)
                 {
                     var ammo = PlayerBackpackManager.GetBackpack(__instance.Owner.Owner).AmmoStorage;
                     var slotAmmo = ammo.m_ammoStorage[2];
-                    var delta = num3 * slotAmmo.CostOfBullet;
+                    var delta = bulletGap * slotAmmo.CostOfBullet;
 
                     // The clamp keeps the corrected pack between empty and its cap.
                     var newAmmo = UnityEngine.Mathf.Clamp(slotAmmo.AmmoInPack + delta, 0f, slotAmmo.AmmoMaxCap);
-                Logger.Log($"Num {delta}  Ammo {slotAmmo.AmmoInPack} Num3 {num} Delta {num3}");
+                Logger.Log($"Num {delta}  Ammo {slotAmmo.AmmoInPack} Num3 {roundedBullets} Delta {bulletGap}");
                     slotAmmo.AmmoInPack = newAmmo;
                 Logger.Log($"New Ammo {slotAmmo.AmmoInPack}");
                 var onBulletsUpdateCallback = slotAmmo.OnBulletsUpdateCallback;
